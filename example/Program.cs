@@ -148,7 +148,8 @@ namespace IT9000InterfaceDll
         /// </summary>
         public void ExceuteAction(string sActionName, string sParamters)
         {
-            bool bOneWord = sParamters.Trim().Length > 0 && sParamters.Trim().IndexOf(' ') < 0;
+            string sWord = sParamters.Trim();
+            bool bOneWord = sWord.Length > 0 && sWord.IndexOf(' ') < 0;
             if (sActionName == "HD")
             {
                 data["Buffer"] = sParamters;
@@ -159,12 +160,12 @@ namespace IT9000InterfaceDll
             }
             else if (sActionName == "Write")
             {
-                data["Buffer"] = sParamters.Trim();
+                data["Buffer"] = sWord;
             }
             else if (sActionName == "Read")
             {
                 object value = null;
-                GetData(sParamters.Trim(), ref value);
+                GetData(sWord, ref value);
                 data["Reply"] = value;
             }
             else if (sParamters.Length > 253)
@@ -272,9 +273,8 @@ namespace IT9000InterfaceDll
                 {
                     List<CSubDeviceInformation> lSubs = device.lSubDevicelList ?? new List<CSubDeviceInformation>();
                     SampleDevicePlugin plugin = new SampleDevicePlugin();
-                    lForms.Add(plugin.Initialize(device.DeviceID, lSubs.Count == 0, device.Addr));
                     plugin.SetData("Name", device.Name);
-                    plugin.UpdatePlug();
+                    lForms.Add(plugin.Initialize(device.DeviceID, lSubs.Count == 0, device.Addr));
                     lPlugins.Add(plugin);
                     foreach (CSubDeviceInformation sub in lSubs)
                     {
